@@ -1,0 +1,6 @@
+using UnityEngine;
+using UnityEngine.AI;
+
+public class CrowdReatction : MonoBehaviour
+{
+}

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using DG.Tweening;
+using UnityEngine;
+
+public class CustomerManager : MonoBehaviour
+{
+	public static CustomerManager instance;
+
+	public List<GameObject> customers;
+
+	public List<GameObject> CustomerToSpawnList;
+
+	public GameObject CustomerToSpawn;
+
+	public List<GameObject> preparedFires;
+
+	public Transform TrolleyPos;
+
+	public GameObject TrolleyPrefab;
+
+	public GameObject CurrentPlayer;
+
+	public Transform PickuPoint;
+
+	public Transform EndUpPoint;
+
+	public List<GameObject> Rollers;
+
+	public GameObject roller1;
+
+	public GameObject roller2;
+
+	public Transform PlayerInstantiatePos;
+
+	public List<Transform> standPositions;
+
+	public CustomerToSpawm customerToSpawm;
+
+	public PackingMachine machineForCustomers;
+
+	private bool isRollerActivated;
+
+	private void Awake()
+	{
+		CustomerManager.instance = this;
+	}
+
+	public void ManageMovement()
+	{
+	}
+
+	public void DeactivateRoller()
+	{
+		this.isRollerActivated = false;
+	}
+
+	public void ActivateRoller()
+	{
+		this.isRollerActivated = true;
+	}
+
+	/// <summary>
+	/// Turns both rollers every frame only between ActivateRoller and DeactivateRoller; each roller
+	/// object needs a Roller component.
+	/// </summary>
+	private void Update()
+	{
+		if (this.isRollerActivated)
+		{
+			Debug.Log("dwxedxr");
+			// Amount is per frame, not scaled by frame time, and spins about the local back axis.
+			this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller1.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+			this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller2.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+		}
+	}
+
+	/// <summary>
+	/// Applies a single step of the same rotation once, whatever the activation flag is.
+	/// </summary>
+	public void RollerSpeedAndActivation()
+	{
+		this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller1.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+		this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller2.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+	}
+}
