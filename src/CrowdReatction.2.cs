@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.AI;
 
-public class CrowdReatction : MonoBehaviour
+public partial class CrowdReatction : MonoBehaviour
 {
 }

@@ -3,6 +3,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class CustomerDetails : MonoBehaviour
+public partial class CustomerDetails : MonoBehaviour
 {
 }

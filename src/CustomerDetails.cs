@@ -7,7 +7,7 @@ using UnityEngine.AI;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-public class CustomerDetails : MonoBehaviour
+public partial class CustomerDetails : MonoBehaviour
 {
     public int CustomerRequirments;
     public int CustomerReceived;

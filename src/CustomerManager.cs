@@ -38,6 +38,26 @@ public class CustomerManager : MonoBehaviour
 
 	public PackingMachine machineForCustomers;
 
+	public List<Transform> TargetPoints;
+
+	public List<Transform> BoxColumn;
+
+	public List<Transform> ChickenBoxColumn;
+
+	public Transform BuyerPosition;
+
+	public GameObject CustomerLocation;
+
+	public List<GameObject> CustomerGo;
+
+	public GameObject[] AllspawningObjects;
+
+	public List<GameObject> FriesContainer;
+
+	public List<GameObject> ChickenContainer;
+
+	public float customerMoveSpeed;
+
 	private bool isRollerActivated;
 
 	private void Awake()
@@ -57,6 +77,37 @@ public class CustomerManager : MonoBehaviour
 	public void ActivateRoller()
 	{
 		this.isRollerActivated = true;
+	}
+
+	public bool CheckCustomersTasks()
+	{
+		foreach (GameObject customer in this.CustomerGo)
+		{
+			if (!customer.GetComponent<CustomerDetails>().taskCompleted)
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+
+	public void CreatePoolObject()
+	{
+		foreach (GameObject customer in this.CustomerToSpawnList)
+		{
+			if (this.CustomerGo.Count >= this.standPositions.Count)
+			{
+				break;
+			}
+			if (customer.activeSelf)
+			{
+				continue;
+			}
+			customer.SetActive(true);
+			customer.transform.position = this.standPositions[this.CustomerGo.Count].position;
+			customer.GetComponent<CustomerDetails>().ResetCustomerRequirments();
+			this.CustomerGo.Add(customer);
+		}
 	}
 
 	/// <summary>

@@ -7,6 +7,9 @@ using UnityEngine.UI;
 public class GameManager : MonoBehaviour
 {
     public static GameManager instance;
+    public int RequirmentFries;
+    public int CustomerEarningAdditionPerLevel;
+    public int level;
     [Header("Character Chips Requirement Range")]
     public int minCharacterReqChips;
     public int maxCharacterReqChips;

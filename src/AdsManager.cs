@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class AdsManager : MonoBehaviour
+{
+    public enum AdType
+    {
+        None,
+        PowerUp
+    }
+
+    public AdType adType;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CharacterAnimationController : MonoBehaviour
+{
+    public bool currentRotation;
+}

@@ -1,0 +1,5 @@
+public enum CustomerType
+{
+    fries,
+    chicken
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ItemParticles : MonoBehaviour
+{
+    public bool isOrderProcessing;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LinearConveyor : MonoBehaviour
+{
+    public float speed;
+}

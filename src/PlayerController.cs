@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PlayerController : MonoBehaviour
+{
+    public static int NumberOfTotalFries;
+    public static int NumberOfPillows;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TrolleyCollector : MonoBehaviour
+{
+    public Transform trolleyContentFries;
+    public Transform trolleyContentChicken;
+}

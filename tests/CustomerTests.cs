@@ -1,0 +1,72 @@
+using UnityEngine;
+using UnityEngine.AI;
+using Xunit;
+
+public class CustomerTests
+{
+    /// <summary>Hands the customer one box from a trolley and lets the 2 s receipt wait pass.</summary>
+    static GameObject Deliver(CustomerDetails customer, bool chicken = false)
+    {
+        GameObject box = Scene.Make("Box");
+        customer.FriesBoxCollected.Add(box);
+        customer.CurrentTrolley = Scene.Trolley(box, chicken);
+        Host.Step(0.1f);
+        Host.Step(0.1f);
+        Host.Step(2f);
+        return box;
+    }
+
+    [Fact]
+    public void ServingACustomerCountsBoxesThenSeatsItAndRefillsTheLine()
+    {
+        Host.Reset();
+        CustomerManager manager = Scene.Line(2, 2, 1);
+        CustomerDetails first = manager.CustomerGo[0].GetComponent<CustomerDetails>();
+        CustomerDetails second = manager.CustomerGo[1].GetComponent<CustomerDetails>();
+        first.ResetCustomerRequirments();
+        Assert.Equal(2, first.CustomerRequirments);
+        Assert.Equal(20, first.earningFromCurrentCustomers);
+        first.ResetCustomerRequirments();
+        Assert.Equal(25, first.earningFromCurrentCustomers);
+        Transform fries = first.InnerCanvas.transform.GetChild(0).GetChild(2);
+        Assert.True(fries.GetChild(1).gameObject.activeSelf);
+        Assert.False(fries.GetChild(2).gameObject.activeSelf);
+
+        GameObject box = Scene.Make("Box");
+        first.FriesBoxCollected.Add(box);
+        first.CurrentTrolley = Scene.Trolley(box);
+        Host.Step(0.1f);
+        Assert.Same(first.InnerCanvas.transform.GetChild(0).GetChild(5), box.transform.parent);
+        Assert.Equal(Vector3.zero, box.transform.localPosition);
+        Assert.True(first.CurrentTrolley == null);
+        Host.Step(0.1f);
+        Host.Step(1.9f);
+        Assert.Equal(0, first.CustomerReceived);
+        Host.Step(0.1f);
+        Assert.Equal(1, first.CustomerReceived);
+        Assert.False(fries.GetChild(1).gameObject.activeSelf);
+        Assert.Equal(manager.TargetPoints[2].position, first.GetComponent<NavMeshAgent>().destination);
+
+        GameObject other = Deliver(first);
+        Assert.True(first.taskCompleted);
+        Assert.Same(manager.BoxColumn[0], box.transform.parent);
+        Assert.Same(manager.BoxColumn[1], other.transform.parent);
+        Assert.Equal(4f, first.GetComponent<NavMeshAgent>().speed);
+        Assert.Equal(manager.BuyerPosition.position, first.GetComponent<NavMeshAgent>().destination);
+        Assert.Same(manager.CustomerLocation.transform.GetChild(0), first.transform.parent);
+        Assert.True(manager.CustomerLocation.transform.GetChild(0).gameObject.activeSelf);
+        Assert.True(AudioManager.instance.sounds[0].isPlaying);
+        Assert.DoesNotContain(first.gameObject, manager.CustomerGo);
+        Assert.Equal(1, Scene.Screen("FriesCollection"));
+        Assert.Equal(1, Scene.Screen("DonutCollection"));
+        Assert.Equal(0, Scene.Screen("ChickenCollection"));
+        Assert.False(manager.CustomerToSpawnList[0].activeSelf);
+
+        second.ResetTheBoxPos();
+        GameObject pooled = manager.CustomerToSpawnList[0];
+        Assert.True(pooled.activeSelf);
+        Assert.Equal(new[] { pooled }, manager.CustomerGo);
+        Assert.Equal(manager.standPositions[0].position, pooled.transform.position);
+        Assert.Equal(2, pooled.GetComponent<CustomerDetails>().CustomerRequirments);
+    }
+}
