@@ -164,8 +164,7 @@ public class EconomyManager : MonoBehaviour
 
     void Update()
     {
-        // While any boost flag is set, the conveyors get a fresh random speed every frame. The
-        // timers do not count down in this branch.
+        // While any boost flag is set, the conveyors get a fresh random speed every frame.
         if (button2xBoost || button2xBoostDonut || button2xBoostChicken)//only checks if the button is tapped
         {
             UpdateConveyorSpeed();
@@ -190,7 +189,7 @@ public class EconomyManager : MonoBehaviour
                 priceBoostedOnTapChicken = false;
             }
         }
-        else if (timer > 0 || timerDonut > 0 || timerChicken > 0)
+        if (timer > 0 || timerDonut > 0 || timerChicken > 0)
         {
             timer -= Time.deltaTime;
             timerDonut -= Time.deltaTime;
@@ -203,7 +202,7 @@ public class EconomyManager : MonoBehaviour
 
             #region Deactive ad if any of the speed 2x is active
 
-            // The else-if stops running once all timers are at or below zero. So this runs only on
+            // This branch stops running once all timers are at or below zero. So this runs only on
             // the frame the last positive timer crosses zero.
             if (timer <= 0 && timerDonut <= 0 && timerChicken <= 0) { FindAnyObjectByType<AdsManager>().adType = AdsManager.AdType.PowerUp; }
 

@@ -5,10 +5,7 @@ public class GameAnalyticsInitialize : MonoBehaviour, IGameAnalyticsATTListener
 {
     private void Awake()
     {
-        // Inverts the current setting. Initialize is called here only when the inverted value is
-        // true.
-        GameAnalytics.SettingsGA.UseManualInitialize = !GameAnalytics.SettingsGA.UseManualInitialize;
-
+        // Initialize is called here only when manual initialization is chosen.
         if (GameAnalytics.SettingsGA.UseManualInitialize)
             GameAnalytics.Initialize();
     }

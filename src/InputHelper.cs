@@ -4,9 +4,9 @@ public static class InputHelper
 {
     private static bool IsKeySupported(KeyCode key)
     {
-        // Rejects every key code from Mouse0 through JoystickButton0, both ends included. Those
-        // keys always read as not pressed.
-        return key < KeyCode.Mouse0 || key > KeyCode.JoystickButton0;
+        // Rejects the mouse buttons, Mouse0 through Mouse6, both ends included. Those keys always
+        // read as not pressed.
+        return key < KeyCode.Mouse0 || key > KeyCode.Mouse6;
     }
 
     public static bool GetKey(KeyCode key)
