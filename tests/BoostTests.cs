@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using TMPro;
 using UnityEngine;
 using Xunit;
 
@@ -9,28 +7,15 @@ public partial class EconomyTests
     public void SpeedBoostRunsItsCountdownAndEnds()
     {
         Host.Reset();
-        MainGameUIEventsManager ui = Scene.Add<MainGameUIEventsManager>("UI");
-        ui.GameTimeSpan = Scene.Add<TextMeshProUGUI>("Time");
-        ui.DonutGameTimeSpan = Scene.Add<TextMeshProUGUI>("DonutTime");
-        ui.ChickenGameTimeSpan = Scene.Add<TextMeshProUGUI>("ChickenTime");
-        ui.CashStackTextMeshProUGUI = Scene.Add<TextMeshProUGUI>("Cash");
-        ui.DonutCashStackTextMeshProUGUI = Scene.Add<TextMeshProUGUI>("DonutCash");
-        ui.ChickenCashStackTextMeshProUGUI = Scene.Add<TextMeshProUGUI>("ChickenCash");
-        AdsManager ads = Scene.Add<AdsManager>("Ads");
-        EconomyManager economy = Scene.Add<EconomyManager>("Economy");
-        economy.ConveyorContainer = new List<LinearConveyor> { Scene.Add<LinearConveyor>("Fries") };
-        economy.ConveyorContainerDonuts = new List<LinearConveyor> { Scene.Add<LinearConveyor>("Donuts") };
-        economy.ConveyorContainerChicken = new List<LinearConveyor> { Scene.Add<LinearConveyor>("Chicken") };
-        economy.conveyorSlowDownFactor = 1f;
-        economy.maxConveyorSpeed = 3f;
-        economy.simpleTextColor = new Color(1, 1, 1, 1);
-        economy.boostedTextColor = new Color(1, 0, 0, 1);
+        EconomyManager economy = Scene.Economy();
+        MainGameUIEventsManager ui = MainGameUIEventsManager.instance;
+        AdsManager ads = Object.FindAnyObjectByType<AdsManager>();
         economy.timer = economy.timerDonut = economy.timerChicken = 2f;
 
         economy.callForBoost();
         Host.Step(0.5f);
         float speed = economy.ConveyorContainer[0].speed;
-        Assert.InRange(speed, 1f, 3f);
+        Assert.InRange(speed, economy.conveyorSlowDownFactor, economy.maxConveyorSpeed);
         Assert.Equal(speed, economy.ConveyorContainerDonuts[0].speed);
         Assert.Equal(speed, economy.ConveyorContainerChicken[0].speed);
         Assert.Equal("00:01", ui.GameTimeSpan.text);

@@ -2,14 +2,17 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class CustomerTests
 {
     /// <summary>Hands the customer one box from a trolley and lets the 2 s receipt wait pass.</summary>
     static GameObject Deliver(CustomerDetails customer, bool chicken = false)
     {
-        GameObject box = Scene.Make("Box");
+        TrolleyCollector trolley = Scene.Trolley();
+        GameObject box = Scene.Load(trolley, chicken);
         customer.FriesBoxCollected.Add(box);
-        customer.CurrentTrolley = Scene.Trolley(box, chicken);
+        customer.CurrentTrolley = trolley.gameObject;
         Host.Step(0.1f);
         Host.Step(0.1f);
         Host.Step(2f);
@@ -32,9 +35,10 @@ public class CustomerTests
         Assert.True(fries.GetChild(1).gameObject.activeSelf);
         Assert.False(fries.GetChild(2).gameObject.activeSelf);
 
-        GameObject box = Scene.Make("Box");
+        TrolleyCollector trolley = Scene.Trolley();
+        GameObject box = Scene.Load(trolley);
         first.FriesBoxCollected.Add(box);
-        first.CurrentTrolley = Scene.Trolley(box);
+        first.CurrentTrolley = trolley.gameObject;
         Host.Step(0.1f);
         Assert.Same(first.InnerCanvas.transform.GetChild(0).GetChild(5), box.transform.parent);
         Assert.Equal(Vector3.zero, box.transform.localPosition);

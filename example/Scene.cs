@@ -2,12 +2,9 @@ using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
-using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-/// <summary>Builds in code what the scene file would hold, as the host does.</summary>
-static class Scene
+/// <summary>Builds in code what the scene file would hold: the host's part, for the start and the tests.</summary>
+public static class Scene
 {
     public static GameObject Make(string name, Transform parent = null)
     {
@@ -24,13 +21,13 @@ static class Scene
         return Make(name, parent).AddComponent<T>();
     }
 
-    public static List<Transform> Points(string name, int count)
+    public static List<Transform> Points(string name, int count, float z)
     {
         List<Transform> points = new List<Transform>();
         for (int i = 0; i < count; i++)
         {
             points.Add(Make(name + i).transform);
-            points[i].position = new Vector3(i, 0, 10);
+            points[i].position = new Vector3(i, 0, z);
         }
         return points;
     }
@@ -80,13 +77,14 @@ static class Scene
             screen.CurrentMaterialText = Add<TextMeshProUGUI>(tag + "Text");
         }
         CustomerManager manager = Add<CustomerManager>("CustomerManager");
-        manager.TargetPoints = Points("Target", 3);
-        manager.BoxColumn = Points("BoxColumn", 4);
-        manager.ChickenBoxColumn = Points("ChickenBoxColumn", 4);
+        manager.TargetPoints = Points("Target", 3, 5);
+        manager.BoxColumn = Points("BoxColumn", 4, -5);
+        manager.ChickenBoxColumn = Points("ChickenBoxColumn", 4, -6);
         manager.BuyerPosition = Make("Buyer").transform;
+        manager.BuyerPosition.position = new Vector3(0, 0, -10);
         manager.CustomerLocation = Make("CustomerLocation");
         Make("Seat", manager.CustomerLocation.transform).SetActive(false);
-        manager.standPositions = Points("Stand", inLine);
+        manager.standPositions = Points("Stand", inLine, 10);
         manager.AllspawningObjects = new GameObject[0];
         manager.FriesContainer = new List<GameObject>();
         manager.ChickenContainer = new List<GameObject>();
@@ -108,13 +106,39 @@ static class Scene
         return GameObject.FindGameObjectWithTag(tag).GetComponent<CushifyScreen>().CurrentMaterial;
     }
 
-    /// <summary>A trolley holding one box in the row for the given type.</summary>
-    public static GameObject Trolley(GameObject box, bool chicken = false)
+    public static TrolleyCollector Trolley()
     {
         TrolleyCollector trolley = Add<TrolleyCollector>("Trolley");
         trolley.trolleyContentFries = Make("FriesContent", trolley.transform).transform;
         trolley.trolleyContentChicken = Make("ChickenContent", trolley.transform).transform;
-        box.transform.SetParent(chicken ? trolley.trolleyContentChicken : trolley.trolleyContentFries);
-        return trolley.gameObject;
+        return trolley;
+    }
+
+    /// <summary>Loads one box into the trolley's fries or chicken row.</summary>
+    public static GameObject Load(TrolleyCollector trolley, bool chicken = false)
+    {
+        return Make("Box", chicken ? trolley.trolleyContentChicken : trolley.trolleyContentFries).gameObject;
+    }
+
+    /// <summary>The economy: one conveyor a line, the UI texts it writes, the ads manager.</summary>
+    public static EconomyManager Economy()
+    {
+        MainGameUIEventsManager ui = Add<MainGameUIEventsManager>("MainGameUI");
+        ui.GameTimeSpan = Add<TextMeshProUGUI>("GameTimeSpan");
+        ui.DonutGameTimeSpan = Add<TextMeshProUGUI>("DonutGameTimeSpan");
+        ui.ChickenGameTimeSpan = Add<TextMeshProUGUI>("ChickenGameTimeSpan");
+        ui.CashStackTextMeshProUGUI = Add<TextMeshProUGUI>("CashStack");
+        ui.DonutCashStackTextMeshProUGUI = Add<TextMeshProUGUI>("DonutCashStack");
+        ui.ChickenCashStackTextMeshProUGUI = Add<TextMeshProUGUI>("ChickenCashStack");
+        Add<AdsManager>("AdsManager");
+        EconomyManager economy = Add<EconomyManager>("EconomyManager");
+        economy.ConveyorContainer = new List<LinearConveyor> { Add<LinearConveyor>("FriesConveyor") };
+        economy.ConveyorContainerDonuts = new List<LinearConveyor> { Add<LinearConveyor>("DonutConveyor") };
+        economy.ConveyorContainerChicken = new List<LinearConveyor> { Add<LinearConveyor>("ChickenConveyor") };
+        economy.conveyorSlowDownFactor = 1f;
+        economy.maxConveyorSpeed = 2f;
+        economy.simpleTextColor = new Color(1, 1, 1, 1);
+        economy.boostedTextColor = new Color(1, 0.8f, 0, 1);
+        return economy;
     }
 }
