@@ -73,4 +73,44 @@ public class CustomerTests
         Assert.Equal(manager.standPositions[0].position, pooled.transform.position);
         Assert.Equal(2, pooled.GetComponent<CustomerDetails>().CustomerRequirments);
     }
+
+    [Fact]
+    public void ChickenCustomerFillsChickenColumnsAndScreenOnlyOnce()
+    {
+        Host.Reset();
+        CustomerManager manager = Scene.Line(1, 1, 0, CustomerType.chicken);
+        CustomerDetails customer = manager.CustomerGo[0].GetComponent<CustomerDetails>();
+        customer.ResetCustomerRequirments();
+        Assert.True(customer.InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(0).gameObject.activeSelf);
+        GameObject box = Deliver(customer, true);
+        Assert.Same(manager.ChickenBoxColumn[0], box.transform.parent);
+        customer.ResetTheBoxPos();
+        Assert.Equal(1, Scene.Screen("ChickenCollection"));
+        Assert.Equal(0, Scene.Screen("FriesCollection"));
+        Assert.Equal(0, Scene.Screen("DonutCollection"));
+    }
+
+    [Fact]
+    public void ThreeCustomersLeftAreEnlarged()
+    {
+        Host.Reset();
+        CustomerManager manager = Scene.Line(1, 4, 0);
+        manager.CustomerGo[0].GetComponent<CustomerDetails>().ResetTheBoxPos();
+        Assert.Equal(3, manager.CustomerGo.Count);
+        Assert.All(manager.CustomerGo, c => Assert.Equal(new Vector3(1.65f, 1.65f, 1.65f), c.transform.localScale));
+    }
+
+    [Fact]
+    public void CanvasPointIsMeasuredFromTheCanvasCentre()
+    {
+        Host.Reset();
+        Camera camera = Scene.Add<Camera>("Camera");
+        RectTransform canvas = (RectTransform)new GameObject("Canvas", typeof(RectTransform)).transform;
+        canvas.rect = new Rect(0, 0, 1920, 1080);
+        CustomerDetails customer = Scene.Add<CustomerDetails>("Customer");
+        Vector2 ahead = customer.WordPointToCanvasPoint(camera, new Vector3(0, 0, 10), canvas);
+        Assert.Equal(0f, ahead.x, 3);
+        Assert.Equal(0f, ahead.y, 3);
+        Assert.True(customer.WordPointToCanvasPoint(camera, new Vector3(1, 0, 10), canvas).x > 0);
+    }
 }
