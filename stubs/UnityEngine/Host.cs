@@ -89,9 +89,14 @@ namespace UnityEngine
             Input.up.Add(key);
         }
 
-        /// <summary>Empties the scene, time, input, tweens and PlayerPrefs.</summary>
+        /// <summary>Empties the scene (its objects read as destroyed), time, input, tweens and PlayerPrefs.</summary>
         public static void Reset()
         {
+            foreach (GameObject go in scene)
+            {
+                go.destroyed = true;
+                go.components.ForEach(c => c.destroyed = true);
+            }
             scene.Clear();
             pendingDestroy.Clear();
             invokes.Clear();
