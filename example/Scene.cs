@@ -117,7 +117,7 @@ public static class Scene
     /// <summary>Loads one box into the trolley's fries or chicken row.</summary>
     public static GameObject Load(TrolleyCollector trolley, bool chicken = false)
     {
-        return Make("Box", chicken ? trolley.trolleyContentChicken : trolley.trolleyContentFries).gameObject;
+        return Make("Box", chicken ? trolley.trolleyContentChicken : trolley.trolleyContentFries);
     }
 
     /// <summary>The economy: one conveyor a line, the UI texts it writes, the ads manager.</summary>

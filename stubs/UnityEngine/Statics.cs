@@ -10,7 +10,7 @@ namespace UnityEngine
 
         public static int Range(int minInclusive, int maxExclusive)
         {
-            return maxExclusive <= minInclusive ? minInclusive : source.Next(minInclusive, maxExclusive);
+            return source.Next(minInclusive, maxExclusive);
         }
 
         public static float Range(float minInclusive, float maxInclusive)
@@ -29,7 +29,6 @@ namespace UnityEngine
     /// <summary>Unity's numbers for the key codes that src/, the tests and the example use.</summary>
     public enum KeyCode
     {
-        None = 0,
         Alpha4 = 52,
         A = 97,
         Mouse0 = 323,
