@@ -63,9 +63,7 @@ namespace DG.Tweening
 
         public static Sequence Sequence()
         {
-            Sequence sequence = new Sequence();
-            tweens.Add(sequence);
-            return sequence;
+            return Add(new Sequence());
         }
 
         public static int Kill(object target)
@@ -73,10 +71,10 @@ namespace DG.Tweening
             return tweens.RemoveAll(t => ReferenceEquals(t.target, target));
         }
 
-        internal static Tweener Add(Tweener tweener)
+        internal static T Add<T>(T tween) where T : Tween
         {
-            tweens.Add(tweener);
-            return tweener;
+            tweens.Add(tween);
+            return tween;
         }
 
         internal static void Advance()

@@ -102,7 +102,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time)
         {
-            Host.invokes.Add(new Host.Pending(this, methodName, Time.time + time));
+            Host.invokes.Add(new Host.Pending(this, methodName, Host.now + time));
         }
     }
 
