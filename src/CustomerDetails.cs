@@ -57,9 +57,8 @@ public partial class CustomerDetails : MonoBehaviour
                 InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(i).gameObject.SetActive(true);
             }
         }
-        // Child 0 follows the fourth chicken icon (index 3), and this check uses the chicken row
-        // for both customer types.
-        if (InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(3).gameObject.activeInHierarchy)
+        // Child 0 follows the fourth icon (index 3) of the customer type's row.
+        if (InnerCanvas.transform.GetChild(0).GetChild(customerType == CustomerType.fries ? 2 : 3).GetChild(3).gameObject.activeInHierarchy)
         {
             InnerCanvas.transform.GetChild(0).GetChild(0).gameObject.SetActive(true);
         }
@@ -95,7 +94,8 @@ public partial class CustomerDetails : MonoBehaviour
         }
         if (StartProcess)
         {
-            canvasStartPositions = InnerCanvas.transform.localPosition;
+            // The canvas already stands 6 units up, so the start position lies 6 units below it.
+            canvasStartPositions = InnerCanvas.transform.localPosition - new Vector3(0, 6f, 0);
             ProcessComplete = true;
             StartCoroutine(StartTheProcess());
             // Cleared in the same frame, so one coroutine starts per trigger. A box taken below
@@ -143,7 +143,8 @@ public partial class CustomerDetails : MonoBehaviour
     }
     /// <summary>
     /// The count is raised before the comparison. With a requirement of 3, receipts 1 and 2 hide
-    /// icons 1 and 2 and send the customer to TargetPoints[2]. Receipt 3 hides icon 3 and finishes.
+    /// icons 1 and 2 and send the customer to TargetPoints[2]. Receipt 3 hides icon 2, the last of the
+    /// requirement's icons, and finishes.
     /// </summary>
     public void CheckRequirmentProcess()
     {
@@ -191,14 +192,14 @@ public partial class CustomerDetails : MonoBehaviour
         }
         else
         {
-            // The final receipt always hides icon 3, whatever the requirement count.
+            // The final receipt hides the last of the requirement's icons.
             if (customerType == CustomerType.fries)
             {
-                InnerCanvas.transform.GetChild(0).GetChild(2).GetChild(3).gameObject.SetActive(false);
+                InnerCanvas.transform.GetChild(0).GetChild(2).GetChild(CustomerRequirments - 1).gameObject.SetActive(false);
             }
             else
             {
-                InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(3).gameObject.SetActive(false);
+                InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(CustomerRequirments - 1).gameObject.SetActive(false);
             }
             ResetTheBoxPos();
         }
@@ -250,8 +251,8 @@ public partial class CustomerDetails : MonoBehaviour
         {
             customerManager.CreatePoolObject();
         }
-        // Cases 1 and 2 read CustomerGo[0] and need at least one customer left. Levels other than
-        // 0 to 2 change nothing here.
+        // Cases 1 and 2 read CustomerGo[0] only when a customer is left. Levels other than 0 to 2
+        // change nothing here.
         switch (GameManager.instance.level)
         {
             case 0:
@@ -264,7 +265,7 @@ public partial class CustomerDetails : MonoBehaviour
                 }
             case 1:
                 {
-                    if (customerManager.CustomerGo.Count < 3)
+                    if (customerManager.CustomerGo.Count > 0 && customerManager.CustomerGo.Count < 3)
                     {
                         customerManager.CustomerGo[0].GetComponent<CustomerDetails>().InnerCanvas.transform.GetChild(1).gameObject.SetActive(false);
                     }
@@ -272,7 +273,10 @@ public partial class CustomerDetails : MonoBehaviour
                 }
             case 2:
                 {
-                    customerManager.CustomerGo[0].GetComponent<CustomerDetails>().InnerCanvas.transform.GetChild(1).gameObject.SetActive(false);
+                    if (customerManager.CustomerGo.Count > 0)
+                    {
+                        customerManager.CustomerGo[0].GetComponent<CustomerDetails>().InnerCanvas.transform.GetChild(1).gameObject.SetActive(false);
+                    }
                     break;
                 }
             

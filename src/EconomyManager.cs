@@ -191,9 +191,10 @@ public class EconomyManager : MonoBehaviour
         }
         if (timer > 0 || timerDonut > 0 || timerChicken > 0)
         {
-            timer -= Time.deltaTime;
-            timerDonut -= Time.deltaTime;
-            timerChicken -= Time.deltaTime;
+            // A lane's timer stops at zero, so an idle lane shows 00:00 rather than counting up.
+            timer = Math.Max(timer - Time.deltaTime, 0f);
+            timerDonut = Math.Max(timerDonut - Time.deltaTime, 0f);
+            timerChicken = Math.Max(timerChicken - Time.deltaTime, 0f);
             // The format shows only minutes and seconds. For example, 75.4 s shows as "01:15", and
             // 3700 s shows as "01:40" because the hour is dropped.
             MainGameUIEventsManager.instance.GameTimeSpan.text = TimeSpan.FromSeconds(timer).ToString("mm':'ss");
@@ -312,9 +313,10 @@ public class EconomyManager : MonoBehaviour
 
     public void ButtonScaleEffect(GameObject g)
     {
-        DOTween.Kill(g);
         if (g != null)
         {
+            // The tween's target is the transform, so that is where a running one is stopped.
+            DOTween.Kill(g.transform);
             // From(0.8f) snaps the scale to 0.8 first, then grows it to 1 over 0.3 s.
             g.transform.DOScale(1, 0.3f).From(0.8f);
 

@@ -43,6 +43,7 @@ public class CustomerTests
         Assert.Same(first.InnerCanvas.transform.GetChild(0).GetChild(5), box.transform.parent);
         Assert.Equal(Vector3.zero, box.transform.localPosition);
         Assert.True(first.CurrentTrolley == null);
+        Vector3 raised = first.InnerCanvas.transform.localPosition;
         Host.Step(0.1f);
         Host.Step(1.9f);
         Assert.Equal(0, first.CustomerReceived);
@@ -50,6 +51,7 @@ public class CustomerTests
         Assert.Equal(1, first.CustomerReceived);
         Assert.False(fries.GetChild(1).gameObject.activeSelf);
         Assert.Equal(manager.TargetPoints[2].position, first.GetComponent<NavMeshAgent>().destination);
+        Assert.Equal(raised, first.InnerCanvas.transform.localPosition);
 
         GameObject other = Deliver(first);
         Assert.True(first.taskCompleted);
@@ -79,6 +81,8 @@ public class CustomerTests
     {
         Host.Reset();
         CustomerManager manager = Scene.Line(1, 1, 0, CustomerType.chicken);
+        // On level 2 the last customer served leaves none in line; the cash is still counted.
+        GameManager.instance.level = 2;
         CustomerDetails customer = manager.CustomerGo[0].GetComponent<CustomerDetails>();
         customer.ResetCustomerRequirments();
         Assert.True(customer.InnerCanvas.transform.GetChild(0).GetChild(3).GetChild(0).gameObject.activeSelf);
