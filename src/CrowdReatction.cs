@@ -8,7 +8,7 @@ using UnityEngine.AI;
 /// animator index and child swapping across the list. Each member needs a NavMeshAgent and an
 /// Animator, or Start throws on the null component.
 /// </summary>
-public partial class CrowdReatction : MonoBehaviour
+public class CrowdReatction : MonoBehaviour
 {
     public List<GameObject> crowd;
     public Transform targetPosition;

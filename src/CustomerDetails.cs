@@ -1,13 +1,15 @@
+using CraftingAnims;
 using CurvedUI;
 using DG.Tweening;
 using System.Collections;
 using System.Collections.Generic;
+using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-public partial class CustomerDetails : MonoBehaviour
+public class CustomerDetails : MonoBehaviour
 {
     public int CustomerRequirments;
     public int CustomerReceived;

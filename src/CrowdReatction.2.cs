@@ -1,6 +1,0 @@
-using UnityEngine;
-using UnityEngine.AI;
-
-public partial class CrowdReatction : MonoBehaviour
-{
-}

@@ -1,8 +1,0 @@
-using CraftingAnims;
-using TMPro;
-using UnityEngine;
-using UnityEngine.UI;
-
-public partial class CustomerDetails : MonoBehaviour
-{
-}
