@@ -120,8 +120,8 @@ public class CustomerManager : MonoBehaviour
 		{
 			Debug.Log("dwxedxr");
 			// Amount is per frame, not scaled by frame time, and spins about the local back axis.
-			this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller1.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
-			this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller2.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+			this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (Mathf.PI * this.roller1.GetComponent<Roller>().radius) * Mathf.Deg2Rad, Space.Self);
+			this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (Mathf.PI * this.roller2.GetComponent<Roller>().radius) * Mathf.Deg2Rad, Space.Self);
 		}
 	}
 
@@ -130,7 +130,7 @@ public class CustomerManager : MonoBehaviour
 	/// </summary>
 	public void RollerSpeedAndActivation()
 	{
-		this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller1.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
-		this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (3.14159274f * this.roller2.GetComponent<Roller>().radius) * 0.017453292f, Space.Self);
+		this.roller1.transform.Rotate(Vector3.back * this.roller1.GetComponent<Roller>().tangentSpeed * 360f / (Mathf.PI * this.roller1.GetComponent<Roller>().radius) * Mathf.Deg2Rad, Space.Self);
+		this.roller2.transform.Rotate(Vector3.back * this.roller2.GetComponent<Roller>().tangentSpeed * 360f / (Mathf.PI * this.roller2.GetComponent<Roller>().radius) * Mathf.Deg2Rad, Space.Self);
 	}
 }

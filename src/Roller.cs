@@ -19,8 +19,8 @@ public class Roller : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		float num = 6.28318548f * this.radius;
-		float d = this.tangentSpeed * 360f / num;
-		this.rb.angularVelocity = base.transform.right * d * 0.017453292f;
+		float circumference = 2f * Mathf.PI * this.radius;
+		float degreesPerSecond = this.tangentSpeed * 360f / circumference;
+		this.rb.angularVelocity = base.transform.right * degreesPerSecond * Mathf.Deg2Rad;
 	}
 }

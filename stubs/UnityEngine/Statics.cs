@@ -1,9 +1,16 @@
-// Stand-in for Unity's static services used by src/: Random, Time, Input with KeyCode, Application,
-// PlayerPrefs (in memory) and Debug (to standard output). The Unity engine cannot be had here.
+// Stand-in for Unity's static services used by src/: Mathf's constants, Random, Time, Input with
+// KeyCode, Application, PlayerPrefs (in memory) and Debug (to standard output). The Unity engine
+// cannot be had here.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    public static class Mathf
+    {
+        public const float PI = 3.14159274f;
+        public const float Deg2Rad = PI * 2f / 360f;
+    }
+
     public static class Random
     {
         internal static System.Random source = new System.Random();
