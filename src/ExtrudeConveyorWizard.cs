@@ -17,8 +17,8 @@ public class ExtrudeConveyorWizard : MonoBehaviour
 		int i = 0;
 		while (i < this.numberOfObjs)
 		{
-			GameObject gameObject = Object.Instantiate<GameObject>(flapPrefab, this.transform);
-			gameObject.transform.localPosition = new Vector3(0f, this.radius, (float)i * this.length);
+			GameObject flap = Object.Instantiate<GameObject>(flapPrefab, this.transform);
+			flap.transform.localPosition = new Vector3(0f, this.radius, i * this.length);
 			i++;
 		}
 	}

@@ -17,6 +17,6 @@ public class SaveAndLoadCamera : MonoBehaviour
 
 	private void SavePlayerType(CurrentCoverageState playerType)
 	{
-		PlayerPrefs.SetInt("PlayerType", playerType.GetHashCode());
+		PlayerPrefs.SetInt(PlayerTypeKey, playerType.GetHashCode());
 	}
 }
