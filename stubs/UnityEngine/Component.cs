@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine.Component, Behaviour and MonoBehaviour, with coroutines and Invoke (the
 // Unity engine cannot be had here). Messages (Awake, Start, Update ...) are found by name, private
-// ones too, as Unity does; see shared/STANDIN.md.
+// ones too, as Unity does.
 using System.Collections;
 using System.Linq;
 using System.Reflection;

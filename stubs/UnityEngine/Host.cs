@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's own player loop, which has no API in Unity: the example and the
 // tests drive the scene with it (Step, Press, Release, Reset). It also keeps the scene list, the
-// coroutines, the Invokes and the pending Destroy calls. See shared/STANDIN.md.
+// coroutines, the Invokes and the pending Destroy calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.Object and UnityEngine.GameObject (the Unity engine cannot be had here).
-// Written from the calls in src/; see shared/STANDIN.md. The scene is one static list held by Host.
+// Written from the calls in src/. The scene is one static list held by Host.
 using System;
 using System.Collections;
 using System.Collections.Generic;
